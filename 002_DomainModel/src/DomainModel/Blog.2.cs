@@ -3,7 +3,7 @@ namespace DomainModel
     using System.ComponentModel.DataAnnotations;
     
     [MetadataType(typeof(BussinesMetaDataClass.BlogMetaDataClass))]
-    public class Blog
+    public partial class blog
     {
     }
 }

@@ -1,6 +1,6 @@
 namespace DomainModel
 {
-    public class blog
+    public partial class blog
     {
         public int blogId { get; set; }
         public string blogName { get; set; }

@@ -1,0 +1,8 @@
+namespace DataAccessService
+{
+    using DomainModel;
+
+    public interface IErrorLog : IBaseRepository<errorLog, int, errorLog>
+    {
+    }
+}

@@ -1,0 +1,8 @@
+namespace DataAccessService
+{
+    using DomainModel;
+
+    public interface IFileUploadRepository : IBaseRepository<FileUpload, int, FileUpload>
+    {
+    }
+}

@@ -1,0 +1,8 @@
+namespace DataAccessService
+{
+    using DomainModel;
+
+    public interface IParentProduct : IBaseRepository<ParentProduct, int, ParentProduct>
+    {
+    }
+}

@@ -1,0 +1,8 @@
+namespace DataAccessService
+{
+    using DomainModel;
+
+    public interface ISiteSetting : IBaseRepository<SiteSetting, int, SiteSetting>
+    {
+    }
+}

@@ -1,0 +1,8 @@
+namespace DataAccessService
+{
+    using DomainModel;
+
+    public interface IblogRepository : IBaseRepository<blog, int, blog>
+    {
+    }
+}

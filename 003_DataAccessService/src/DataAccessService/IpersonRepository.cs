@@ -1,0 +1,8 @@
+namespace DataAccessService
+{
+    using DomainModel;
+
+    public interface IpersonRepository : IBaseRepository<Person, int, Person>
+    {
+    }
+}

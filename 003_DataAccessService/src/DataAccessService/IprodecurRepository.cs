@@ -1,0 +1,8 @@
+namespace DataAccessService
+{
+    using DomainModel;
+
+    public interface IprodecurRepository : IBaseRepository<Producer, int, Producer>
+    {
+    }
+}
