@@ -32,9 +32,9 @@ using System;
                 try
                 {
                     RecordCount = db.errorLogs.Count();
-                    PageCount = RecordCount / PageSize;
+                    PageCount = (RecordCount + PageSize - 1) / PageSize;
                     return db.errorLogs.AsQueryable()
-                        .Skip((PageIndex - 1) * PageSize).Take(PageSize);
+                        .OrderBy(a => a.errorId).Skip((PageIndex - 1) * PageSize).Take(PageSize);
                 }
 
                 catch (Exception)
@@ -49,8 +49,8 @@ using System;
                 {
                     IQueryable<errorLog> query = (IQueryable<errorLog>)db.errorLogs.Select(predicate).AsQueryable();
                     RecordCount = db.errorLogs.Count();
-                    PageCount = RecordCount / PageSize;
-                    return query.Skip((PageIndex - 1) * PageSize).Take(PageSize);
+                    PageCount = (RecordCount + PageSize - 1) / PageSize;
+                    return query.OrderBy(a => a.errorId).Skip((PageIndex - 1) * PageSize).Take(PageSize);
                 }
 
                 catch (Exception)
@@ -113,9 +113,9 @@ using System;
                 try
                 {
                     IQueryable<errorLog> query = db.errorLogs.Where(predicate).AsQueryable();
-                    RecordCount = db.errorLogs.Count();
-                    PageCount = RecordCount / PageSize;
-                    return query.Skip((PageIndex - 1) * PageSize).Take(PageSize);
+                    RecordCount = query.Count();
+                    PageCount = (RecordCount + PageSize - 1) / PageSize;
+                    return query.OrderBy(a => a.errorId).Skip((PageIndex - 1) * PageSize).Take(PageSize);
                 }
 
                 catch (Exception)

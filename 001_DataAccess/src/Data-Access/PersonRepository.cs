@@ -32,9 +32,9 @@ namespace DataAccess
             try
             {
                 RecordCount = db.Persons.Count();
-                PageCount = RecordCount / PageSize;
+                PageCount = (RecordCount + PageSize - 1) / PageSize;
                 return db.Persons.AsQueryable()
-                    .Skip((PageIndex - 1) * PageSize).Take(PageSize);
+                    .OrderBy(a => a.personId).Skip((PageIndex - 1) * PageSize).Take(PageSize);
             }
 
             catch (Exception)
@@ -49,8 +49,8 @@ namespace DataAccess
             {
                 IQueryable<Person> query = (IQueryable<Person>)db.Persons.Select(predicate).AsQueryable();
                 RecordCount = db.Persons.Count();
-                PageCount = RecordCount / PageSize;
-                return query.Skip((PageIndex - 1) * PageSize).Take(PageSize);
+                PageCount = (RecordCount + PageSize - 1) / PageSize;
+                return query.OrderBy(a => a.personId).Skip((PageIndex - 1) * PageSize).Take(PageSize);
             }
 
             catch (Exception)
@@ -113,9 +113,9 @@ namespace DataAccess
             try
             {
                 IQueryable<Person> query = db.Persons.Where(predicate).AsQueryable();
-                RecordCount = db.Persons.Count();
-                PageCount = RecordCount / PageSize;
-                return query.Skip((PageIndex - 1) * PageSize).Take(PageSize);
+                RecordCount = query.Count();
+                PageCount = (RecordCount + PageSize - 1) / PageSize;
+                return query.OrderBy(a => a.personId).Skip((PageIndex - 1) * PageSize).Take(PageSize);
             }
 
             catch (Exception)

@@ -31,10 +31,10 @@ namespace DataAccess
             try
             {
                 RecordCount = db.blogs.Count();
-                PageCount = RecordCount / PageSize;
+                PageCount = (RecordCount + PageSize - 1) / PageSize;
                 return db.blogs
                      .AsQueryable()
-                     .Skip((PageIndex - 1) * PageSize)
+                     .OrderBy(a => a.blogId).Skip((PageIndex - 1) * PageSize)
                      .Take(PageSize);
 
             }
@@ -52,8 +52,8 @@ namespace DataAccess
                 var query = (IQueryable<DomainModel.blog>)db.blogs
                                  .Select(predicate).AsQueryable();
                 RecordCount = db.blogs.Count();
-                PageCount = RecordCount / PageSize;
-                return query.Skip((PageIndex - 1) * PageSize)
+                PageCount = (RecordCount + PageSize - 1) / PageSize;
+                return query.OrderBy(a => a.blogId).Skip((PageIndex - 1) * PageSize)
                       .Take(PageSize);
 
             }
@@ -129,9 +129,9 @@ namespace DataAccess
                 var query = db.blogs
              .Where(predicate)
              .AsQueryable();
-                RecordCount = db.blogs.Count();
-                PageCount = RecordCount / PageSize;
-                return query.Skip((PageIndex - 1) * PageSize)
+                RecordCount = query.Count();
+                PageCount = (RecordCount + PageSize - 1) / PageSize;
+                return query.OrderBy(a => a.blogId).Skip((PageIndex - 1) * PageSize)
                 .Take(PageSize);
 
             }

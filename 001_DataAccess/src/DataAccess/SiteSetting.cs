@@ -31,10 +31,10 @@ namespace DataAccess
             try
             {
                 RecordCount = db.SiteSettings.Count();
-                PageCount = RecordCount / PageSize;
+                PageCount = (RecordCount + PageSize - 1) / PageSize;
                 return db.SiteSettings
                      .AsQueryable()
-                     .Skip((PageIndex - 1) * PageSize)
+                     .OrderBy(a => a.siteId).Skip((PageIndex - 1) * PageSize)
                      .Take(PageSize);
 
             }
@@ -52,8 +52,8 @@ namespace DataAccess
               IQueryable<DomainModel.SiteSetting> query= (IQueryable<DomainModel.SiteSetting>)db.SiteSettings
                       .Select(predicate).AsQueryable();
                RecordCount = db.SiteSettings.Count();
-                PageCount = RecordCount / PageSize;
-                return query.Skip((PageIndex - 1) * PageSize)
+                PageCount = (RecordCount + PageSize - 1) / PageSize;
+                return query.OrderBy(a => a.siteId).Skip((PageIndex - 1) * PageSize)
                       .Take(PageSize);
 
             }
@@ -129,9 +129,9 @@ namespace DataAccess
                    IQueryable<DomainModel.SiteSetting> query=db.SiteSettings
                 .Where(predicate)
                 .AsQueryable();
-                RecordCount = db.SiteSettings.Count();
-                PageCount = RecordCount / PageSize;
-                return query.Skip((PageIndex - 1) * PageSize)
+                RecordCount = query.Count();
+                PageCount = (RecordCount + PageSize - 1) / PageSize;
+                return query.OrderBy(a => a.siteId).Skip((PageIndex - 1) * PageSize)
                 .Take(PageSize);
    
             }
