@@ -11,10 +11,11 @@ using Xunit;
 [Collection("database")]
 public class RepositoryTests
 {
-    static void Job<TRepository, TEntity>(Func<TEntity, int> key, Func<TEntity> make,
+    static void Job<TRepository, TEntity>(Expression<Func<TEntity, int>> keyOf, Func<TEntity> make,
         Func<string, Expression<Func<TEntity, bool>>> named, Action<TEntity, string> rename)
         where TRepository : PageModel, IBaseRepository<TEntity, int, TEntity>, new()
     {
+        Func<TEntity, int> key = keyOf.Compile();
         string name = Guid.NewGuid().ToString("N"), edited = name + " edited";
         TEntity first = make(), second = make();
         rename(first, name);
@@ -27,7 +28,7 @@ public class RepositoryTests
             Assert.Equal(key(first), key(repository.Select(key(first))));
             Assert.Contains(key(second), repository.SelectAll().ToList().Select(key));
             Assert.Equal((repository.Count(), 1), (repository.RecordCount, repository.PageCount));
-            Assert.Contains(key(second), repository.Select(x => x).ToList().Select(key));
+            Assert.Contains(key(second), repository.Select(keyOf).ToList());
             Assert.Equal((repository.Count(), 1), (repository.RecordCount, repository.PageCount));
             Assert.Equal(new[] { key(first), key(second) }, repository.Where(named(name)).ToList().Select(key));
             Assert.Equal((2, 1), (repository.RecordCount, repository.PageCount));

@@ -43,14 +43,14 @@ using System;
                 }
 
             }
-            public IQueryable<errorLog> Select<TsearchModel>(Expression<Func<errorLog, TsearchModel>> predicate)
+            public IQueryable<TsearchModel> Select<TsearchModel>(Expression<Func<errorLog, TsearchModel>> predicate)
             {
                 try
                 {
-                    IQueryable<errorLog> query = (IQueryable<errorLog>)db.errorLogs.Select(predicate).AsQueryable();
+                    IQueryable<TsearchModel> query = db.errorLogs.OrderBy(a => a.errorId).Select(predicate).AsQueryable();
                     RecordCount = db.errorLogs.Count();
                     PageCount = (RecordCount + PageSize - 1) / PageSize;
-                    return query.OrderBy(a => a.errorId).Skip((PageIndex - 1) * PageSize).Take(PageSize);
+                    return query.Skip((PageIndex - 1) * PageSize).Take(PageSize);
                 }
 
                 catch (Exception)

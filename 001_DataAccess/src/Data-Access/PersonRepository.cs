@@ -43,14 +43,14 @@ namespace DataAccess
             }
 
         }
-        public IQueryable<Person> Select<TsearchModel>(Expression<Func<Person, TsearchModel>> predicate)
+        public IQueryable<TsearchModel> Select<TsearchModel>(Expression<Func<Person, TsearchModel>> predicate)
         {
             try
             {
-                IQueryable<Person> query = (IQueryable<Person>)db.Persons.Select(predicate).AsQueryable();
+                IQueryable<TsearchModel> query = db.Persons.OrderBy(a => a.personId).Select(predicate).AsQueryable();
                 RecordCount = db.Persons.Count();
                 PageCount = (RecordCount + PageSize - 1) / PageSize;
-                return query.OrderBy(a => a.personId).Skip((PageIndex - 1) * PageSize).Take(PageSize);
+                return query.Skip((PageIndex - 1) * PageSize).Take(PageSize);
             }
 
             catch (Exception)

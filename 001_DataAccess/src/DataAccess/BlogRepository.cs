@@ -45,15 +45,15 @@ namespace DataAccess
             }
         }
 
-        public IQueryable<DomainModel.blog> Select<TsearchModel>(Expression<Func<DomainModel.blog, TsearchModel>> predicate)
+        public IQueryable<TsearchModel> Select<TsearchModel>(Expression<Func<DomainModel.blog, TsearchModel>> predicate)
         {
             try
             {
-                var query = (IQueryable<DomainModel.blog>)db.blogs
+                var query = db.blogs.OrderBy(a => a.blogId)
                                  .Select(predicate).AsQueryable();
                 RecordCount = db.blogs.Count();
                 PageCount = (RecordCount + PageSize - 1) / PageSize;
-                return query.OrderBy(a => a.blogId).Skip((PageIndex - 1) * PageSize)
+                return query.Skip((PageIndex - 1) * PageSize)
                       .Take(PageSize);
 
             }

@@ -45,15 +45,15 @@ namespace DataAccess
             }
         }
 
-        public IQueryable<DomainModel.FileUpload> Select<TsearchModel>(Expression<Func<DomainModel.FileUpload, TsearchModel>> predicate)
+        public IQueryable<TsearchModel> Select<TsearchModel>(Expression<Func<DomainModel.FileUpload, TsearchModel>> predicate)
         {
             try
             {
-                var query = (IQueryable<DomainModel.FileUpload>)db.FileUploads
+                var query = db.FileUploads.OrderBy(a => a.uploadId)
                                  .Select(predicate).AsQueryable();
                 RecordCount = db.FileUploads.Count();
                 PageCount = (RecordCount + PageSize - 1) / PageSize;
-                return query.OrderBy(a => a.uploadId).Skip((PageIndex - 1) * PageSize)
+                return query.Skip((PageIndex - 1) * PageSize)
                       .Take(PageSize);
 
             }

@@ -45,15 +45,15 @@ namespace DataAccess
             }
         }
 
-        public IQueryable<DomainModel.ParentProduct> Select<TsearchModel>(Expression<Func<DomainModel.ParentProduct, TsearchModel>> predicate)
+        public IQueryable<TsearchModel> Select<TsearchModel>(Expression<Func<DomainModel.ParentProduct, TsearchModel>> predicate)
         {
             try
             {
-                var query = (IQueryable<DomainModel.ParentProduct>)db.ParentProducts
+                var query = db.ParentProducts.OrderBy(a => a.parentProductId)
                                  .Select(predicate).AsQueryable();
                 RecordCount = db.ParentProducts.Count();
                 PageCount = (RecordCount + PageSize - 1) / PageSize;
-                return query.OrderBy(a => a.parentProductId).Skip((PageIndex - 1) * PageSize)
+                return query.Skip((PageIndex - 1) * PageSize)
                       .Take(PageSize);
 
             }

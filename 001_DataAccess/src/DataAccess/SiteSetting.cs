@@ -45,15 +45,15 @@ namespace DataAccess
             }
         }
 
-        public IQueryable<DomainModel.SiteSetting> Select<TsearchModel>(Expression<Func<DomainModel.SiteSetting, TsearchModel>> predicate)
+        public IQueryable<TsearchModel> Select<TsearchModel>(Expression<Func<DomainModel.SiteSetting, TsearchModel>> predicate)
         {
             try
             {
-              IQueryable<DomainModel.SiteSetting> query= (IQueryable<DomainModel.SiteSetting>)db.SiteSettings
+              IQueryable<TsearchModel> query= db.SiteSettings.OrderBy(a => a.siteId)
                       .Select(predicate).AsQueryable();
                RecordCount = db.SiteSettings.Count();
                 PageCount = (RecordCount + PageSize - 1) / PageSize;
-                return query.OrderBy(a => a.siteId).Skip((PageIndex - 1) * PageSize)
+                return query.Skip((PageIndex - 1) * PageSize)
                       .Take(PageSize);
 
             }

@@ -45,15 +45,15 @@ namespace DataAccess
             }
         }
 
-        public IQueryable<DomainModel.Producer> Select<TsearchModel>(Expression<Func<DomainModel.Producer, TsearchModel>> predicate)
+        public IQueryable<TsearchModel> Select<TsearchModel>(Expression<Func<DomainModel.Producer, TsearchModel>> predicate)
         {
             try
             {
-                var query = (IQueryable<DomainModel.Producer>)db.Producers
+                var query = db.Producers.OrderBy(a => a.producerId)
                                  .Select(predicate).AsQueryable();
                 RecordCount = db.Producers.Count();
                 PageCount = (RecordCount + PageSize - 1) / PageSize;
-                return query.OrderBy(a => a.producerId).Skip((PageIndex - 1) * PageSize)
+                return query.Skip((PageIndex - 1) * PageSize)
                       .Take(PageSize);
 
             }

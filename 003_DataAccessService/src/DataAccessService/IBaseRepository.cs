@@ -8,7 +8,7 @@ namespace DataAccessService
     {
         TEntity Select(TKey ID);
         IQueryable<TEntity> SelectAll();
-        IQueryable<TEntity> Select<TsearchModel>(Expression<Func<TEntity, TsearchModel>> predicate);
+        IQueryable<TsearchModel> Select<TsearchModel>(Expression<Func<TEntity, TsearchModel>> predicate);
         string Delete(TKey ID, bool autoSave = true);
         string Update(TEntity current, bool autoSave = true);
         int Insert(TEntity current);
