@@ -2,7 +2,6 @@ using DataAccessService;
 using DomainModel;
 using SearchModel;
 using System;
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
