@@ -174,9 +174,7 @@ namespace DataAccess
             {
                 if (db.blogs.Any())
                 {
-                    var rustId = db.blogs.OrderByDescending(a => a.blogId).FirstOrDefault().blogId;
-
-                    return (rustId);
+                    return (db.blogs.OrderByDescending(a => a.blogId).FirstOrDefault().blogId);
                 }
                 else
                 {

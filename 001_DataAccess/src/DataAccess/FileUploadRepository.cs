@@ -174,9 +174,7 @@ namespace DataAccess
             {
                 if (db.FileUploads.Any())
                 {
-                    var rustId = db.FileUploads.OrderByDescending(a => a.uploadId).FirstOrDefault().uploadId;
-
-                    return (rustId);
+                    return (db.FileUploads.OrderByDescending(a => a.uploadId).FirstOrDefault().uploadId);
                 }
                 else
                 {

@@ -174,9 +174,7 @@ namespace DataAccess
             {
                 if (db.ParentProducts.Any())
                 {
-                    var rustId = db.ParentProducts.OrderByDescending(a => a.parentProductId).FirstOrDefault().parentProductId;
-
-                    return (rustId);
+                    return (db.ParentProducts.OrderByDescending(a => a.parentProductId).FirstOrDefault().parentProductId);
                 }
                 else
                 {

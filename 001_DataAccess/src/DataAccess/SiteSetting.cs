@@ -174,9 +174,7 @@ namespace DataAccess
             {
                 if (db.SiteSettings.Any())
                 {
-                    var rustId = db.SiteSettings.OrderByDescending(a => a.siteId).FirstOrDefault().siteId;
-
-                    return (rustId);
+                    return (db.SiteSettings.OrderByDescending(a => a.siteId).FirstOrDefault().siteId);
                 }
                 else
                 {

@@ -174,9 +174,7 @@ namespace DataAccess
             {
                 if (db.Producers.Any())
                 {
-                    var rustId = db.Producers.OrderByDescending(a => a.producerId).FirstOrDefault().producerId;
-
-                    return (rustId);
+                    return (db.Producers.OrderByDescending(a => a.producerId).FirstOrDefault().producerId);
                 }
                 else
                 {
