@@ -7,11 +7,11 @@ using DomainModel;
 using SearchModel;
 using Xunit;
 
-// One test a job: each repository through every call a caller makes, and the sets that have none.
+// One test a repository, through every call a caller makes, and one for the sets that have none.
 [Collection("database")]
 public class RepositoryTests
 {
-    static void Job<TRepository, TEntity>(Expression<Func<TEntity, int>> keyOf, Func<TEntity> make,
+    static void RoundTrip<TRepository, TEntity>(Expression<Func<TEntity, int>> keyOf, Func<TEntity> make,
         Func<string, Expression<Func<TEntity, bool>>> named, Action<TEntity, string> rename)
         where TRepository : PageModel, IBaseRepository<TEntity, int, TEntity>, new()
     {
@@ -56,22 +56,22 @@ public class RepositoryTests
     }
 
     [Fact]
-    public void BlogRepository_job()
+    public void BlogRepository_round_trip()
     {
         int owner = SavedPerson().personId;
-        Job<BlogRepository, blog>(b => b.blogId, () => new blog { personId = owner },
+        RoundTrip<BlogRepository, blog>(b => b.blogId, () => new blog { personId = owner },
             name => b => b.blogTitle == name, (b, name) => b.blogTitle = name);
     }
 
     [Fact]
-    public void ErrorLogRepository_job()
+    public void ErrorLogRepository_round_trip()
     {
-        Job<ErrorLogRepository, errorLog>(e => e.errorId, () => new errorLog { errorDate = DateTime.Now },
+        RoundTrip<ErrorLogRepository, errorLog>(e => e.errorId, () => new errorLog { errorDate = DateTime.Now },
             name => e => e.errorText == name, (e, name) => e.errorText = name);
     }
 
     [Fact]
-    public void FileUploadRepository_job()
+    public void FileUploadRepository_round_trip()
     {
         int owner = SavedPerson().personId;
         var table = new TblName { tblName1 = "blog" };
@@ -80,36 +80,36 @@ public class RepositoryTests
             db.TblNames.Add(table);
             db.SaveChanges();
         }
-        Job<FileUploadRepository, FileUpload>(f => f.uploadId,
+        RoundTrip<FileUploadRepository, FileUpload>(f => f.uploadId,
             () => new FileUpload { personId = owner, tblId = table.tblId, uploadFile = new byte[] { 1, 2 } },
             name => f => f.uploadName == name, (f, name) => f.uploadName = name);
     }
 
     [Fact]
-    public void ParentProduct_job()
+    public void ParentProduct_round_trip()
     {
-        Job<DataAccess.ParentProduct, DomainModel.ParentProduct>(p => p.parentProductId, () => new DomainModel.ParentProduct(),
+        RoundTrip<DataAccess.ParentProduct, DomainModel.ParentProduct>(p => p.parentProductId, () => new DomainModel.ParentProduct(),
             name => p => p.productName == name, (p, name) => p.productName = name);
     }
 
     [Fact]
-    public void PersonRepository_job()
+    public void PersonRepository_round_trip()
     {
-        Job<PersonRepository, Person>(p => p.personId, () => new Person { personPassword = "pw", ConfirmPassword = "pw" },
+        RoundTrip<PersonRepository, Person>(p => p.personId, () => new Person { personPassword = "pw", ConfirmPassword = "pw" },
             name => p => p.personName == name, (p, name) => p.personName = name);
     }
 
     [Fact]
-    public void prodecurRepository_job()
+    public void prodecurRepository_round_trip()
     {
-        Job<prodecurRepository, Producer>(p => p.producerId, () => new Producer(),
+        RoundTrip<prodecurRepository, Producer>(p => p.producerId, () => new Producer(),
             name => p => p.producerName == name, (p, name) => p.producerName = name);
     }
 
     [Fact]
-    public void SiteSetting_job()
+    public void SiteSetting_round_trip()
     {
-        Job<DataAccess.SiteSetting, DomainModel.SiteSetting>(s => s.siteId, () => new DomainModel.SiteSetting(),
+        RoundTrip<DataAccess.SiteSetting, DomainModel.SiteSetting>(s => s.siteId, () => new DomainModel.SiteSetting(),
             name => s => s.siteName == name, (s, name) => s.siteName = name);
     }
 
